@@ -92,7 +92,8 @@ namespace DbMain
 
         private void IncreaseLarge(object arg)
         {
-            SpinnerValue++;
+            // Increasing stops at SpinnerValueMax. The argument is not used.
+            if (SpinnerValue < SpinnerValueMax) SpinnerValue++;
         }
         private void DecreaseLarge(object arg)
         {
