@@ -57,7 +57,7 @@ namespace DbMain
         /// <summary>
         /// The refresh starts once the window has loaded, not in the constructor.
         /// </summary>
-        private async void MainMainWindow_Loaded(object sender, RoutedEventArgs e)
+        private async void MainWindow_Loaded(object sender, RoutedEventArgs e)
         {
             var windowContext = (MainWindowViewModel)DataContext;
             await windowContext.RefreshAllConnectionInfoParallelKickoff();
