@@ -108,15 +108,10 @@ namespace DbMain
         private void TbValue_TextChanged(object sender, TextChangedEventArgs e)
         {
             var sendingTextBox = sender as TextBox;
-            int? number = null;
-            int tempNum = 0;
-            if (int.TryParse(sendingTextBox.Text, out tempNum))
+            int number;
+            if (int.TryParse(sendingTextBox.Text, out number))
             {
-                number = tempNum;
-            }
-            if (number != null)
-            {
-                SpinnerValue = (int)number;
+                SpinnerValue = number;
             }
             else
             {
