@@ -44,7 +44,7 @@ namespace DbMain
         protected void HelpExecuted(Object sender, ExecutedRoutedEventArgs e)
         {
             //show help file
-            string helpFileName = @"\" + "PIMSWIN.chm";
+            string helpFileName = @"\PIMSWIN.chm";
             // The help file sits beside the executable. The leading backslash in helpFileName
             // supplies the separator, for example folder\PIMSWIN.chm.
             string helpFilePath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + helpFileName;
